@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class ExitDialog : MonoBehaviour {
+	void Update () {
+		// GetKey is true on every frame the key is held, so the slide-in restarts each frame. The
+		// flag records that the dialog is open.
+		if (Input.GetKey(KeyCode.Escape)) {
+			iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(0f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
+			GameManager.Instance.b_ExitDialogEnable=true;
+		}
+	}
+	
+	void BtnYes()
+	{
+		Application.Quit();
+	}
+	void BtnNo()
+	{
+		GameManager.Instance.b_ExitDialogEnable=false;
+		// Slides the dialog off to x = 10 and clears the flag. BtnRate does exactly the same.
+		iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
+	}
+	void BtnRate()
+	{
+		GameManager.Instance.b_ExitDialogEnable=false;
+		iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
+	}
+	
+}
