@@ -1555,7 +1555,7 @@ public class CashierCounter : MonoBehaviour
 		Debug.Log("dragOnbil");
 		GameObject.Find("bil").GetComponent<tk2dSprite>().SortingOrder = 49;
 		GameObject.Find("bil").AddComponent<CashierCounterDrag>();
-		GameObject.Find("bil").AddComponent<ButtonEffect>();
+		GameObject.Find("bil").AddComponent<ScaleBtnEffect>();
 	}
 
 	/// <summary>

@@ -201,9 +201,9 @@ public class WithdrawCash : MonoBehaviour
         for (int i = 1; i <= 4; i++)
         {
             GameObject.Find("n" + i).GetComponent<tk2dButton>().enabled = true;
-            // ATMSBE is added on every call, so the note buttons pick up one more of it each time
+            // SBE is added on every call, so the note buttons pick up one more of it each time
             // the withdraw button is tapped.
-            GameObject.Find("n" + i).AddComponent<ATMSBE>();
+            GameObject.Find("n" + i).AddComponent<SBE>();
             iTween.Pause(GameObject.Find("n" + i));
             GameObject.Find("n" + i).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         }
