@@ -17,13 +17,15 @@ public class ExitDialog : MonoBehaviour {
 	void BtnNo()
 	{
 		GameManager.Instance.b_ExitDialogEnable=false;
-		// Slides the dialog off to x = 10 and clears the flag. BtnRate does exactly the same.
+		// Slides the dialog off to x = 10 and clears the flag. BtnRate does the same, then opens the
+		// store page.
 		iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
 	}
 	void BtnRate()
 	{
 		GameManager.Instance.b_ExitDialogEnable=false;
 		iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(10f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
+		TsAdsManager.RateUs();
 	}
 	
 }
