@@ -313,7 +313,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
-        if (GameManager.Instance.ab >= 500 && num ==2)
+        else if (GameManager.Instance.ab >= 500 && num ==2)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
             for (int i = 1; i <= 4; i++)
@@ -342,7 +342,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
-        if (GameManager.Instance.ab >= 1000 && num == 3)
+        else if (GameManager.Instance.ab >= 1000 && num == 3)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
             for (int i = 1; i <= 4; i++)
@@ -369,9 +369,9 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
-        // The else belongs only to this last if, so "insufficient" is shown for any num other than
-        // 4 even when an earlier branch has just withdrawn, and for num 4 when ab is below 5000.
-        if (GameManager.Instance.ab >= 5000 && num == 4)
+        // The four branches form one chain, so "insufficient" is shown only when the account does
+        // not cover the chosen note.
+        else if (GameManager.Instance.ab >= 5000 && num == 4)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
