@@ -34,7 +34,7 @@ using UnityEngine.UI;
 
 			// Only these five tags count as shop items; anything else entering the trigger is
 			// ignored.
-			if (other.tag == "food" || other.tag == "icecream" || other.tag == "toy" || other.tag == "cosmetics" || other.tag == "fruits") {
+			if (other.tag == "food" || other.tag == "icecream" || other.tag == "toy" || other.tag == "cosmetic" || other.tag == "fruits") {
 				GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 				other.gameObject.GetComponent<tk2dSprite> ().SortingOrder = 3;
 				other.gameObject.transform.localPosition = new Vector2 (3.833147f, -0.9941739f);
