@@ -39,6 +39,8 @@ public abstract class Stage : IDisposable
 
 	public void Dispose()
 	{
+		GameManager game = GameManager.Instance;
+		Console.WriteLine("At the end: ab " + game.ab + ", cb " + game.cb + ", PIN " + game.pincode + ", level " + Application.loadedLevel);
 		Console.SetOut(console);
 		log.WriteLine(printed.ToString());
 		Assert.Empty(EngineHost.Errors);
