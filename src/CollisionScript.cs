@@ -10,8 +10,8 @@ using UnityEngine.UI;
  {
  public int counter;
  /// <summary>
- /// Static, so the cash total survives across instances and scene objects; nothing shown here
- /// resets it.
+ /// Static, so the cash total is shared by every instance; Start resets it, as cashBox.Start does
+ /// for its own score, so each round pays only its own catches.
  /// </summary>
  public static int nscore;
  public static string notescore;
@@ -25,6 +25,7 @@ using UnityEngine.UI;
 		// Set but not read in the shown code.
 		t = UnityEngine.Random.Range(1,6);
 		counter = 0;
+		nscore = 0;
 
 	}
 
