@@ -66,14 +66,6 @@ public class CheckoutTests : Stage
 		return Enumerable.Range(1, 9).FirstOrDefault(n => Enabled("c_button" + n));
 	}
 
-	static void Drag(GameObject dragged, Vector3 to)
-	{
-		EngineHost.Press(dragged);
-		EngineHost.MovePointer(to);
-		EngineHost.Run(0.06f);
-		EngineHost.Release();
-	}
-
 	/// <summary>
 	/// Scans the item at the scanner, types its price and adds it: the tag can then be dragged.
 	/// </summary>

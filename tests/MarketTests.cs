@@ -63,14 +63,6 @@ public class MarketTests : Stage
 		return GameObject.Find(Shelves.spriteNames[GameObject.Find("Thought").GetComponent<tk2dSprite>().spriteId]);
 	}
 
-	static void Drag(GameObject item, Vector3 to)
-	{
-		EngineHost.Press(item);
-		EngineHost.MovePointer(to);
-		EngineHost.Run(0.06f);
-		EngineHost.Release();
-	}
-
 	static void DropInBasket(GameObject item)
 	{
 		Drag(item, GameObject.Find("collider").transform.position);

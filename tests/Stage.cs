@@ -84,6 +84,17 @@ public abstract class Stage : IDisposable
 		EngineHost.Tap(GameObject.Find(name));
 	}
 
+	/// <summary>
+	/// Presses the pointer on the object, moves it to a world point for a few frames and lets go.
+	/// </summary>
+	protected static void Drag(GameObject dragged, Vector3 to)
+	{
+		EngineHost.Press(dragged);
+		EngineHost.MovePointer(to);
+		EngineHost.Run(0.06f);
+		EngineHost.Release();
+	}
+
 	protected static float Alpha(string name)
 	{
 		return GameObject.Find(name).GetComponent<tk2dSprite>().color.a;

@@ -261,11 +261,6 @@ namespace UnityEngine
 				newParent.children.Add(this);
 		}
 
-		public int childCount
-		{
-			get { return children.Count; }
-		}
-
 		public Transform GetChild(int index)
 		{
 			return children[index];
