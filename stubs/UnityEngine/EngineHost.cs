@@ -29,7 +29,7 @@ namespace UnityEngine
 		internal static double now;
 		internal static int? levelToLoad;
 		static readonly List<Pending> pending = new List<Pending>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
 		static HashSet<(Component, Component)> touching = new HashSet<(Component, Component)>();
 		static GameObject pressed;
 		static int frame;
@@ -229,9 +229,8 @@ namespace UnityEngine
 
 		static MethodInfo Lookup(Type type, string name, bool withValue)
 		{
-			string key = type.FullName + "." + name + (withValue ? "(value)" : "()");
 			MethodInfo found;
-			if (methods.TryGetValue(key, out found))
+			if (methods.TryGetValue((type, name, withValue), out found))
 				return found;
 			for (Type level = type; found == null && level != typeof(MonoBehaviour); level = level.BaseType)
 			{
@@ -244,7 +243,7 @@ namespace UnityEngine
 						found = method;
 				}
 			}
-			methods[key] = found;
+			methods[(type, name, withValue)] = found;
 			return found;
 		}
 
