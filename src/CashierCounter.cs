@@ -269,7 +269,7 @@ public class CashierCounter : MonoBehaviour
 			// tab_Onwallet later rounds up to a payment of 15.
 			CashierCounter.cashsum = this.randomtag + CashierCounter.cashsum;
 			this.sum.text = CashierCounter.cashsum.ToString();
-			Debug.Log("cashsum :" + this.sum);
+			Debug.Log("cashsum :" + CashierCounter.cashsum);
 			this.j += 1;
 			if (CashierCounter.counter == CashierCounter.counter)
 			{
@@ -334,7 +334,7 @@ public class CashierCounter : MonoBehaviour
 		GameObject.Find("Tg" + CashierCounter.counter).GetComponent<tk2dSprite>().SortingOrder = 12;
 		this.downArrow(-1.243499f, -0.05059081f);
 		GameObject.Find("item" + CashierCounter.counter).AddComponent<Drag>();
-		Debug.Log(GameObject.Find("item "+ CashierCounter.counter));
+		Debug.Log(GameObject.Find("item"+ CashierCounter.counter));
 		// Tells code elsewhere that the item may now be dragged.
 		GameManager.Instance.rectPkts = true;
 	}
@@ -1318,7 +1318,7 @@ public class CashierCounter : MonoBehaviour
 	private void abc1()
 	{
 		Debug.Log("abc1");
-		if (this.bof == 5 && (this.bof == 10 || this.bof == 15))
+		if (this.bof == 10 || this.bof == 15)
 		{
 			GameObject.Find("c_button1").transform.localScale = new Vector3(1f, 1f, 0f);
 		}

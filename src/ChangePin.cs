@@ -162,9 +162,10 @@ public class ChangePin : MonoBehaviour {
 		f1 = false;
 		// Remove needs at least one character. The clear button is disabled once lenght drops
 		// below 1.
-		prev = prev.Remove (prev.Length - 1);
+		if (prev.Length > 0)
+			prev = prev.Remove (prev.Length - 1);
 		numbr.text = prev;	
-		lenght--;
+		lenght = prev.Length;
 		Debug.Log("prev ;;;; : " + prev);
 		if (lenght < 1)
 		{
@@ -214,7 +215,8 @@ public class ChangePin : MonoBehaviour {
 		// from being added again each frame.
 		if (lenght == 4) {
 			if (!flag) {
-				GameObject.Find ("enter").AddComponent<ScaleBtnEffect> ();	
+				if (GameObject.Find ("enter").GetComponent<ScaleBtnEffect> () == null)
+					GameObject.Find ("enter").AddComponent<ScaleBtnEffect> ();	
 				GameObject.Find ("enter").GetComponent<tk2dButton> ().enabled = true;	
 				iTween.Resume (GameObject.Find("enter"));
 				

@@ -101,6 +101,7 @@ public class DepositCash : MonoBehaviour
 			iTween.Pause(GameObject.Find("enter"));	
 			GameObject.Find ("clear").GetComponent<tk2dButton> ().enabled = false;
 			iTween.Pause(GameObject.Find("clear"));		
+			f2 = true;
 			GameObject.Find ("cancel").GetComponent<tk2dButton> ().enabled = false;
 			iTween.Pause(GameObject.Find("cancel"));		
 			for (int i = 0; i <= 9; i++) {
@@ -167,9 +168,10 @@ public class DepositCash : MonoBehaviour
 	prev = numbr.text;		
 	flag = false;
 	f1 = false;
-	prev = prev.Remove (prev.Length - 1);
+	if (prev.Length > 0)
+		prev = prev.Remove (prev.Length - 1);
 	numbr.text = prev;	
-	lenght--;
+	lenght = prev.Length;
 	if (lenght < 1)
 	{
 		GameObject.Find ("clear").GetComponent<tk2dButton> ().enabled = false;	
@@ -334,7 +336,8 @@ public class DepositCash : MonoBehaviour
 		
 		if (lenght == 4) {
 			if (!flag) {
-				GameObject.Find ("enter").AddComponent<ScaleBtnEffect> ();	
+				if (GameObject.Find ("enter").GetComponent<ScaleBtnEffect> () == null)
+					GameObject.Find ("enter").AddComponent<ScaleBtnEffect> ();	
 				GameObject.Find ("enter").GetComponent<tk2dButton> ().enabled = true;	
 				iTween.Resume (GameObject.Find("enter"));
 				
@@ -365,8 +368,7 @@ public class DepositCash : MonoBehaviour
 		
 		if(lenght >= 1)
 		{
-			// f2 is only ever set to false here, so clear is re-enabled every frame while lenght
-			// is at least 1.
+			// f2 is set once a correct code locks the keypad, so clear stays off from then on.
 			if(!f2){
 				GameObject.Find ("clear").GetComponent<tk2dButton> ().enabled = true;	
 				iTween.Resume (GameObject.Find("clear"));

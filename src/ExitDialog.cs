@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class ExitDialog : MonoBehaviour {
 	void Update () {
-		// GetKey is true on every frame the key is held, so the slide-in restarts each frame. The
+		// GetKeyDown is true only on the frame the key goes down, so the slide-in starts once. The
 		// flag records that the dialog is open.
-		if (Input.GetKey(KeyCode.Escape)) {
+		if (Input.GetKeyDown(KeyCode.Escape)) {
 			iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(0f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
 			GameManager.Instance.b_ExitDialogEnable=true;
 		}

@@ -10,6 +10,7 @@ public class MiniGame : MonoBehaviour
     public int counter = 0;
 	public int pick=0;
     public bool flag = true;
+    bool downOn;
     public static bool cash = false;
     public string name = "null";
     public tk2dTextMesh acountBalance;
@@ -55,15 +56,17 @@ public class MiniGame : MonoBehaviour
     }
 
     /// <summary>
-    /// Freezes play: buttons and their tweens stop, the joystick loses its drag and collider, and
-    /// the three pause menu items db1 to db3 appear.
+    /// Freezes play: buttons and their tweens stop, the picker rod halts, the joystick loses its drag
+    /// and collider, and the three pause menu items db1 to db3 appear.
     /// </summary>
     void tap_pausebtn()
     {
         GameObject.Find("pausebtn").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("pausebtn"));
+        downOn = GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled;
         GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("downbtn"));
+        iTween.Pause(GameObject.Find("pickerrod"));
         GameObject.Find("homebtn").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("homebtn"));
         Destroy(GameObject.Find("joystick").GetComponent<MiniGameDrag>());
@@ -74,7 +77,9 @@ public class MiniGame : MonoBehaviour
         {
             GameObject.Find("db" + i).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
             GameObject.Find("dbtext" + i).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-            GameObject.Find("db" + i).AddComponent<ScaleBtnEffect>();
+            if (GameObject.Find("db" + i).GetComponent<ScaleBtnEffect>() == null)
+                GameObject.Find("db" + i).AddComponent<ScaleBtnEffect>();
+            iTween.Resume(GameObject.Find("db" + i));
             GameObject.Find("db" + i).GetComponent<tk2dButton>().enabled = true;
         }
 
@@ -83,12 +88,14 @@ public class MiniGame : MonoBehaviour
     
     /// <summary>
     /// The game UI is restored for every choice before num is checked: 1 loads scene 1, 2 only
-    /// resumes, 3 loads scene 6, and any other value also just resumes.
+    /// resumes, 3 loads scene 6, and any other value also just resumes. The down button comes back
+    /// only if it was on at the pause; a halted rod moves on and re-enables it when it is back up.
     /// </summary>
     void tap_PauseListMenu(int num)
     {
         GameObject.Find("pausebtn").GetComponent<tk2dButton>().enabled = true; iTween.Resume(GameObject.Find("pausebtn"));
-        GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled = true; iTween.Resume(GameObject.Find("downbtn"));
+        GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled = downOn; if (downOn) iTween.Resume(GameObject.Find("downbtn"));
+        iTween.Resume(GameObject.Find("pickerrod"));
         GameObject.Find("homebtn").GetComponent<tk2dButton>().enabled = true; iTween.Resume(GameObject.Find("homebtn"));
         // RequireComponent on MiniGameDrag brings back the BoxCollider that pausing destroyed.
         GameObject.Find("joystick").AddComponent<MiniGameDrag>(); iTween.Resume(GameObject.Find("joystick"));

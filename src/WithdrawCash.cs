@@ -150,6 +150,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.Pause(GameObject.Find("enter"));
             GameObject.Find("clear").GetComponent<tk2dButton>().enabled = false;
             iTween.Pause(GameObject.Find("clear"));
+            f2 = true;
             GameObject.Find("cancel").GetComponent<tk2dButton>().enabled = false;
             iTween.Pause(GameObject.Find("cancel"));
             for (int i = 0; i <= 9; i++)
@@ -220,8 +221,7 @@ public class WithdrawCash : MonoBehaviour
         Application.LoadLevel(2);
     }
     /// <summary>
-    /// Removes the last typed digit; with an empty entry Remove(-1) throws, so this relies on clear
-    /// being disabled whenever lenght drops below 1.
+    /// Removes the last typed digit, if any; clear is disabled once the entry is empty.
     /// </summary>
     void tap_clear()
     {
@@ -231,9 +231,10 @@ public class WithdrawCash : MonoBehaviour
         // shorter than four.
         flag = false;
         f1 = false;
-        prev = prev.Remove(prev.Length - 1);
+        if (prev.Length > 0)
+            prev = prev.Remove(prev.Length - 1);
         numbr.text = prev;
-        lenght--;
+        lenght = prev.Length;
         if (lenght < 1)
         {
             GameObject.Find("clear").GetComponent<tk2dButton>().enabled = false;
@@ -301,8 +302,7 @@ public class WithdrawCash : MonoBehaviour
             ab = GameManager.Instance.ab.ToString();
 
             cb = GameManager.Instance.cb.ToString();
-            // Both the note move and the text move name amount_Out as oncomplete, so it runs
-            // twice; the second run adds another ScaleBtnEffect to each collectable.
+            // The note move ends in amount_Out, which makes note, card and receipt collectable.
             iTween.MoveTo(GameObject.Find("note" +num), iTween.Hash("x", -0.5383633f, "y", -2.68f, "time",1f,"easetype",iTween.EaseType.linear,"oncomplete","amount_Out","oncompletetarget",gameObject));
             iTween.MoveTo(GameObject.Find("card"), iTween.Hash("x", 1.511365f, "y", -0.88f, "time",1f,"easetype",iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("receipt"), iTween.Hash("x", 1.513493f, "y", -0.01f, "time", 1f, "easetype", iTween.EaseType.linear));
@@ -310,7 +310,7 @@ public class WithdrawCash : MonoBehaviour
             cashBalance.text = cb;
             
 
-            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
+            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
         else if (GameManager.Instance.ab >= 500 && num ==2)
@@ -339,7 +339,7 @@ public class WithdrawCash : MonoBehaviour
             cashBalance.text = cb;
             
 
-            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
+            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
         else if (GameManager.Instance.ab >= 1000 && num == 3)
@@ -366,7 +366,7 @@ public class WithdrawCash : MonoBehaviour
             cashBalance.text = cb;
             
 
-            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
+            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
         // The four branches form one chain, so "insufficient" is shown only when the account does
@@ -394,7 +394,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("receipt"), iTween.Hash("x", 1.513493f, "y", -0.01f, "time", 1f, "easetype", iTween.EaseType.linear));
             acountBalance.text = ab;
             cashBalance.text = cb;
-            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x",-8f,"y",1.41f,"time",1f,"easetype",iTween.EaseType.spring,"oncomplete","amount_Out","oncompletetarget",gameObject));
+            iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x",-8f,"y",1.41f,"time",1f,"easetype",iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
         else { GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1); Debug.Log("You have not Enough"); }
@@ -464,7 +464,8 @@ public class WithdrawCash : MonoBehaviour
         // are locked, and the ScaleBtnEffect is added only once.
         if (lenght == 4 && !flag)
         {
-            GameObject.Find("enter").AddComponent<ScaleBtnEffect>();
+            if (GameObject.Find("enter").GetComponent<ScaleBtnEffect>() == null)
+                GameObject.Find("enter").AddComponent<ScaleBtnEffect>();
             GameObject.Find("enter").GetComponent<tk2dButton>().enabled = true;
             iTween.Resume(GameObject.Find("enter"));
             for (int i = 0; i <= 9; i++)

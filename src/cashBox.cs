@@ -35,6 +35,7 @@ public class cashBox : MonoBehaviour
                 Destroy(other.GetComponent<BoxCollider>());
                 other.transform.parent = GameObject.Find("MiniGame").transform;
                 other.gameObject.transform.localPosition = new Vector2(-6.41f, -1.279244f);
+                int before = nscore;
 
                 // Points depend on which hintnote objects still exist in the scene, not on the
                 // note that entered. Several checks can pass at once, for example 100 + 10 + 50 =
@@ -52,10 +53,9 @@ public class cashBox : MonoBehaviour
                     nscore = nscore + 50;
 
                 }
-                // nscore is a running total that is never reset here, so the whole accumulated
-                // total is added to ab on each catch; catches worth 100 then 10 add 100 and then
-                // 110.
-                GameManager.Instance.ab = GameManager.Instance.ab + nscore;
+                // nscore is the running total; only this catch's points go into ab, so catches
+                // worth 100 then 10 add 100 and then 10.
+                GameManager.Instance.ab = GameManager.Instance.ab + nscore - before;
                 notescore = nscore.ToString();
 
                 GameObject.Find("MiniGame").GetComponent<MiniGame>().scorePlus();

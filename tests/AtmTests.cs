@@ -121,6 +121,9 @@ public class AtmTests : Stage
 		Assert.Equal("", Label("numbr"));
 		Assert.Equal(0f, Alpha("withdraw"));
 
+		Tap("clear");
+		Assert.False(GameObject.Find("clear").GetComponent<tk2dButton>().enabled);
+
 		TypePin("0077");
 		Assert.Equal(0f, Alpha("wrongpin"));
 		Assert.Equal(1f, Alpha("withdraw"));
@@ -135,6 +138,10 @@ public class AtmTests : Stage
 		pa3.AddComponent<ParticleSystem>();
 		Place("pa4").AddComponent<ParticleSystem>();
 		EngineHost.Frame(0.02f);
+		TypePin("1234");
+		Assert.Equal(1f, Alpha("wrongpin"));
+		Tap("clear");
+		Assert.False(GameObject.Find("clear").GetComponent<tk2dButton>().enabled);
 		TypePin("0077");
 		Tap("n1");
 		Assert.Equal(220, Game.cb);

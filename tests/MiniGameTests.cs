@@ -91,7 +91,8 @@ public class MiniGameTests : Stage
 		Assert.Equal("picker", GameObject.Find(note).transform.parent.name);
 		MoveStand(0f);
 		Tap("downbtn");
-		RunUntil(() => GameObject.Find("score").GetComponent<tk2dTextMesh>().text == score);
+		RunUntil(() => !MiniGame.cash);
+		Assert.Equal(score, GameObject.Find("score").GetComponent<tk2dTextMesh>().text);
 	}
 
 	static void PlayUntilTimeIsUp()
@@ -130,6 +131,41 @@ public class MiniGameTests : Stage
 		Tap("db3");
 		EngineHost.Frame(0.02f);
 		Assert.Equal(6, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void PauseHoldsTheDescendingRodUntilPlayResumes()
+	{
+		MiniGameScene();
+		Tap("downbtn");
+		EngineHost.Run(0.3f);
+		Tap("pausebtn");
+		Transform rod = GameObject.Find("pickerrod").transform;
+		float held = rod.localPosition.y;
+		EngineHost.Run(2f);
+		Assert.Equal(held, rod.localPosition.y);
+		Assert.False(GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled);
+
+		Tap("db2");
+		RunUntil(() => GameObject.Find("downbtn").GetComponent<tk2dButton>().enabled);
+		Assert.Equal(0.18f, rod.localPosition.y, 3);
+	}
+
+	/// <summary>
+	/// The cash box's own script in the collider's place puts each catch's points into the account once.
+	/// </summary>
+	[Fact]
+	public void TheCashBoxPaysEachCatchIntoTheAccountOnce()
+	{
+		MiniGameScene();
+		GameObject box = GameObject.Find("cashcollider");
+		Object.Destroy(box.GetComponent<CollisionScript>());
+		box.AddComponent<cashBox>();
+		CatchAndDrop(1.5f, "hintnote1", "0$");
+		Assert.Equal(520, GameManager.Instance.ab);
+		EngineHost.Run(0.5f);
+		CatchAndDrop(-1.5f, "hintnote4", "0$");
+		Assert.Equal(680, GameManager.Instance.ab);
 	}
 
 	[Fact]

@@ -25,6 +25,7 @@ namespace UnityEngine
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		internal static readonly List<Object> doomed = new List<Object>();
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		internal static Vector3 pointer;
 		internal static double now;
 		internal static int? levelToLoad;
@@ -119,9 +120,13 @@ namespace UnityEngine
 			Release();
 		}
 
+		/// <summary>
+		/// The key counts as pressed down in the next frame only, and as held until it is released.
+		/// </summary>
 		public static void HoldKey(KeyCode key)
 		{
-			keys.Add(key);
+			if (keys.Add(key))
+				keysDown.Add(key);
 		}
 
 		public static void ReleaseKey(KeyCode key)
@@ -146,6 +151,7 @@ namespace UnityEngine
 			doomed.Clear();
 			pending.Clear();
 			keys.Clear();
+			keysDown.Clear();
 			touching.Clear();
 			Errors.Clear();
 			pressed = null;
@@ -314,6 +320,7 @@ namespace UnityEngine
 		/// </summary>
 		static void EndFrame()
 		{
+			keysDown.Clear();
 			Object[] marked = doomed.ToArray();
 			doomed.Clear();
 			foreach (Object obj in marked)

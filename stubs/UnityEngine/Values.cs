@@ -194,9 +194,9 @@ namespace UnityEngine
 			get { return EngineHost.pointer; }
 		}
 
-		public static bool GetKey(KeyCode key)
+		public static bool GetKeyDown(KeyCode key)
 		{
-			return EngineHost.keys.Contains(key);
+			return EngineHost.keysDown.Contains(key);
 		}
 	}
 
