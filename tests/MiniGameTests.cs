@@ -152,7 +152,8 @@ public class MiniGameTests : Stage
 	}
 
 	/// <summary>
-	/// The cash box's own script in the collider's place puts each catch's points into the account once.
+	/// The cash box's own script in the collider's place puts each catch's points into the account once;
+	/// the score label shows CollisionScript's score, which stays 0.
 	/// </summary>
 	[Fact]
 	public void TheCashBoxPaysEachCatchIntoTheAccountOnce()
