@@ -93,7 +93,7 @@ public class CashierCounter : MonoBehaviour
 	{
 		GameObject.Find("etp").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		this.t = 0f;
-		this.t = (float)UnityEngine.Random.Range(1, 6);
+		this.t = UnityEngine.Random.Range(1, 6);
 		this.cc = 0;
 		// 1 rather than 0, so Update's end checks stay idle until play drives these down.
 		CashierCounter.subtractsum = 1;
