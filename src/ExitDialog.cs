@@ -5,7 +5,7 @@ public class ExitDialog : MonoBehaviour {
 		// GetKeyDown is true only on the frame the key goes down, so the slide-in starts once. The
 		// flag records that the dialog is open.
 		if (Input.GetKeyDown(KeyCode.Escape)) {
-			iTween.MoveTo(this.gameObject, iTween.Hash("position", new Vector3(0f, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
+			iTween.MoveTo(this.gameObject, iTween.Hash("position", Vector3.zero, "easeType", iTween.EaseType.easeOutQuad, "time", .3f ,"oncomplete","","oncompletetarget", this.gameObject));
 			GameManager.Instance.b_ExitDialogEnable=true;
 		}
 	}

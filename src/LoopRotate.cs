@@ -5,7 +5,7 @@ public class LoopRotate : MonoBehaviour {
     // Use this for initialization
     void Start () 
     {
-        gameObject.transform.Rotate(new Vector3(0,0,0));
+        gameObject.transform.Rotate(Vector3.zero);
         // Spins to -1080 degrees (three turns) at constant speed, then restarts from the start
         // angle.
         iTween.RotateTo(gameObject, iTween.Hash 
