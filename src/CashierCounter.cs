@@ -1311,13 +1311,13 @@ public class CashierCounter : MonoBehaviour
 			GameObject.Find("c_button5").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("c_button5").GetComponent<tk2dButton>().TouchDown = "secondbutton";
 		}
-		// Gives the key's pulse tween 0.7 s to settle before abc1 puts the scale back to 1.
-		base.Invoke("abc1", 0.7f);
+		// Gives the key's pulse tween 0.7 s to settle before resetTensKeyScale puts the scale back to 1.
+		base.Invoke("resetTensKeyScale", 0.7f);
 	}
 
-	private void abc1()
+	private void resetTensKeyScale()
 	{
-		Debug.Log("abc1");
+		Debug.Log("resetTensKeyScale");
 		if (this.bof == 10 || this.bof == 15)
 		{
 			GameObject.Find("c_button1").transform.localScale = new Vector3(1f, 1f, 0f);
