@@ -22,7 +22,7 @@ using UnityEngine.UI;
 	void Start () {
 
 		t = 0;	
-		// Set but not read in the shown code.
+		// Set but never read.
 		t = UnityEngine.Random.Range(1,6);
 		counter = 0;
 		nscore = 0;
@@ -144,7 +144,7 @@ using UnityEngine.UI;
 		}
 	}
 	/// <summary>
-	/// Not called in the shown code; uses order -2 where the round end above uses -3.
+	/// No script calls it; uses order -2 where the round end above uses -3.
 	/// </summary>
 	private void insideBasket()
 	{

@@ -28,8 +28,8 @@ public class SlideEffect : MonoBehaviour{
 	}
 
 	/// <summary>
-	/// Not started in the shown code; callers must run it as a coroutine and rely on
-	/// isSlideEffectDone to wait.
+	/// No script starts it; a caller would run it as a coroutine and wait on
+	/// isSlideEffectDone.
 	/// </summary>
 	IEnumerator slideEffect(float angle, float time, float speed, string axis){
 		isSlideEffectDone = false;
