@@ -184,13 +184,13 @@ public class ChangePin : MonoBehaviour {
 	void show_next()
 	{
 		Debug.Log ("next");
-		iTween.MoveTo(GameObject.Find("nextbtn"),iTween.Hash("x",2.331262f,"y",-4.115617f,"time",0.8f,"islocal",true,"easetype",iTween.EaseType.easeInOutBounce, "oncomplete", "gg", "oncompletetarget", this.gameObject));	
+		iTween.MoveTo(GameObject.Find("nextbtn"),iTween.Hash("x",2.331262f,"y",-4.115617f,"time",0.8f,"islocal",true,"easetype",iTween.EaseType.easeInOutBounce, "oncomplete", "next_shown", "oncompletetarget", this.gameObject));	
 		GameObject.Find("pa3").GetComponent<ParticleSystem>().Play();	
 		GameObject.Find("pa4").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("voice"+Random.Range(1,6)).GetComponent<AudioSource>().Play();
 		GameObject.Find("end_sound").GetComponent<AudioSource>().Play();
 	}
-	void gg()
+	void next_shown()
 	{
 	}
 	void tab_OnNextForLevel2()
