@@ -535,9 +535,9 @@ public class CashierCounter : MonoBehaviour
 			GameObject.Find("pa3").GetComponent<ParticleSystem>().Play();
 			GameObject.Find("pa4").GetComponent<ParticleSystem>().Play();
 			Debug.Log("cashsum is " + CashierCounter.cashsum);
-			// Takes the bill total for the round out of GameManager.Instance.cb. This runs on
+			// Takes the bill total for the round out of GameManager.Instance.cashBalance. This runs on
 			// every call past the fourth item.
-			GameManager.Instance.cb -= CashierCounter.cashsum;
+			GameManager.Instance.cashBalance -= CashierCounter.cashsum;
 			GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 		}
 	}

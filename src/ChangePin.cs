@@ -18,8 +18,8 @@ public class ChangePin : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Both balances come from GameManager and are shown with a " $" suffix.
-		ab = GameManager.Instance.ab.ToString ();
-		cb = GameManager.Instance.cb.ToString ();
+		ab = GameManager.Instance.accountBalance.ToString ();
+		cb = GameManager.Instance.cashBalance.ToString ();
 		
 		Debug.Log ("acount balance : " + ab);
 		Debug.Log ("cash balance : " + cb);

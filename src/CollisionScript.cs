@@ -135,9 +135,9 @@ using UnityEngine.UI;
 
 				Debug.Log ("nscore is :" + nscore);
 
-				Debug.Log ("Acount balnace is :" + GameManager.Instance.ab);
+				Debug.Log ("Acount balnace is :" + GameManager.Instance.accountBalance);
 				// notescore holds the account balance as text, not nscore.
-				notescore = (GameManager.Instance.ab).ToString();
+				notescore = (GameManager.Instance.accountBalance).ToString();
 
 				GameObject.Find ("MiniGame").GetComponent<MiniGame> ().scorePlus ();
 			}

@@ -18,10 +18,10 @@ public class DepositCash : MonoBehaviour
 	// Use this for initialization
 	
 	void Start () {
-		ab = GameManager.Instance.ab.ToString ();
-		cb = GameManager.Instance.cb.ToString ();
+		ab = GameManager.Instance.accountBalance.ToString ();
+		cb = GameManager.Instance.cashBalance.ToString ();
 		
-		Debug.Log ("GameManager.Instance.ab balance : " + GameManager.Instance.ab);
+		Debug.Log ("GameManager.Instance.accountBalance balance : " + GameManager.Instance.accountBalance);
 		Debug.Log ("acount balance : " + ab);
 		Debug.Log ("cash balance : " + cb);
 		acountBalance.text = ab + " $";
@@ -204,7 +204,7 @@ public class DepositCash : MonoBehaviour
 	void tap_DepositAmount(int num)
 	{
 		GameObject.Find ("isf").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 0);
-		if (GameManager.Instance.cb >= 100 && num == 1) {
+		if (GameManager.Instance.cashBalance >= 100 && num == 1) {
 			
 			GameObject.Find ("isf").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 0);
 
@@ -216,10 +216,10 @@ public class DepositCash : MonoBehaviour
 				
 			}
 			// ab and cb change by the same amount, so their total stays the same.
-			GameManager.Instance.ab = GameManager.Instance.ab + 100;
-			GameManager.Instance.cb = GameManager.Instance.cb - 100;
-			ab = GameManager.Instance.ab.ToString ();
-			cb = GameManager.Instance.cb.ToString ();
+			GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + 100;
+			GameManager.Instance.cashBalance = GameManager.Instance.cashBalance - 100;
+			ab = GameManager.Instance.accountBalance.ToString ();
+			cb = GameManager.Instance.cashBalance.ToString ();
 			// These labels are written without the " $" suffix that Start adds.
 			acountBalance.text = ab;
 			cashBalance.text = cb;
@@ -229,7 +229,7 @@ public class DepositCash : MonoBehaviour
 			iTween.MoveTo (GameObject.Find ("succcesstext"), iTween.Hash ("x", 0.0f, "y", 0.66f, "time", 5.0f, "easetype", iTween.EaseType.spring, "oncomplete", "goTo_CashSelection", "oncompletetarget", this.gameObject));
 			
 		}
-		else if (GameManager.Instance.cb >= 500 && num == 2) {
+		else if (GameManager.Instance.cashBalance >= 500 && num == 2) {
 			
 			GameObject.Find ("isf").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 0);
 			for (int i = 1; i <= 4; i++) {
@@ -238,10 +238,10 @@ public class DepositCash : MonoBehaviour
 				iTween.Pause (GameObject.Find ("n" + i));
 				
 			}
-			GameManager.Instance.ab = GameManager.Instance.ab + 500;
-			GameManager.Instance.cb = GameManager.Instance.cb - 500;
-			ab = GameManager.Instance.ab.ToString ();
-			cb = GameManager.Instance.cb.ToString ();
+			GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + 500;
+			GameManager.Instance.cashBalance = GameManager.Instance.cashBalance - 500;
+			ab = GameManager.Instance.accountBalance.ToString ();
+			cb = GameManager.Instance.cashBalance.ToString ();
 			acountBalance.text = ab;
 			cashBalance.text = cb;
 			iTween.MoveTo (GameObject.Find ("text"), iTween.Hash ("x", -6.84f, "y", 1.41f, "time", 1.0f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", this.gameObject));
@@ -249,7 +249,7 @@ public class DepositCash : MonoBehaviour
 			
 		}
 		
-		else if (GameManager.Instance.cb >= 1000 && num == 3) {
+		else if (GameManager.Instance.cashBalance >= 1000 && num == 3) {
 			
 			GameObject.Find ("isf").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 0);
 			for (int i = 1; i <= 4; i++) {
@@ -258,11 +258,11 @@ public class DepositCash : MonoBehaviour
 				iTween.Pause (GameObject.Find ("n" + i));
 				
 			}
-			GameManager.Instance.ab = GameManager.Instance.ab + 1000;
-			GameManager.Instance.cb = GameManager.Instance.cb - 1000;
+			GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + 1000;
+			GameManager.Instance.cashBalance = GameManager.Instance.cashBalance - 1000;
 			
-			ab = GameManager.Instance.ab.ToString ();
-			cb = GameManager.Instance.cb.ToString ();
+			ab = GameManager.Instance.accountBalance.ToString ();
+			cb = GameManager.Instance.cashBalance.ToString ();
 			acountBalance.text = ab;
 			cashBalance.text = cb;
 			iTween.MoveTo (GameObject.Find ("text"), iTween.Hash ("x", -6.84f, "y", 1.41f, "time", 1.0f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", this.gameObject));
@@ -270,7 +270,7 @@ public class DepositCash : MonoBehaviour
 			
 		}
 		
-		else if (GameManager.Instance.cb >= 5000 && num == 4) {
+		else if (GameManager.Instance.cashBalance >= 5000 && num == 4) {
 			GameObject.Find ("isf").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 0);
 			
 			for (int i = 1; i <= 4; i++) {
@@ -279,10 +279,10 @@ public class DepositCash : MonoBehaviour
 				iTween.Pause (GameObject.Find ("n" + i));
 				
 			}
-			GameManager.Instance.ab = GameManager.Instance.ab + 5000;
-			GameManager.Instance.cb = GameManager.Instance.cb - 5000;
-			ab = GameManager.Instance.ab.ToString ();
-			cb = GameManager.Instance.cb.ToString ();
+			GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + 5000;
+			GameManager.Instance.cashBalance = GameManager.Instance.cashBalance - 5000;
+			ab = GameManager.Instance.accountBalance.ToString ();
+			cb = GameManager.Instance.cashBalance.ToString ();
 			acountBalance.text = ab;
 			cashBalance.text = cb;
 			iTween.MoveTo (GameObject.Find ("text"), iTween.Hash ("x", -6.84f, "y", 1.41f, "time", 1.0f, "easetype", iTween.EaseType.spring, "oncomplete", "amount_Out", "oncompletetarget", this.gameObject));

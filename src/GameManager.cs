@@ -84,8 +84,8 @@ public class GameManager
 	public int selected_category = 2;
 
 	//Minigame//
-	public int ab = 360;
-	public int cb = 220;
+	public int accountBalance = 360;
+	public int cashBalance = 220;
 
 	public string pincode = "0077";
 	public List<int>usedvalues= new List<int>() ;

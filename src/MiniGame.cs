@@ -209,8 +209,8 @@ public class MiniGame : MonoBehaviour
     {
 
         // Adds the score to the balance on every call, so this must run only once per round.
-        GameManager.Instance.ab=GameManager.Instance.ab+CollisionScript.nscore;
-        Debug.Log("GameManager.Instance.ab : " + GameManager.Instance.ab);
+        GameManager.Instance.accountBalance=GameManager.Instance.accountBalance+CollisionScript.nscore;
+        Debug.Log("GameManager.Instance.accountBalance : " + GameManager.Instance.accountBalance);
         GameObject.Find("ShineP").GetComponent<ParticleSystem>().Play();
         GameObject.Find("ShineP").GetComponent<AudioSource>().Play();
         GameObject.Find("pausebtn").GetComponent<tk2dButton>().enabled = false;

@@ -283,7 +283,7 @@ public class WithdrawCash : MonoBehaviour
         }
         // Each branch moves the amount from the account balance ab to the cash balance cb; for
         // example ab 1200 with num 2 leaves ab 700 and adds 500 to cb.
-        if(GameManager.Instance.ab>=100 && num==1)
+        if(GameManager.Instance.accountBalance>=100 && num==1)
         {
 
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -296,12 +296,12 @@ public class WithdrawCash : MonoBehaviour
                 GameObject.Find("n" + i).GetComponent<tk2dButton>().enabled = false;
                 iTween.Pause(GameObject.Find("n" + i));
             }
-            GameManager.Instance.ab = GameManager.Instance.ab - 100;
-            GameManager.Instance.cb = GameManager.Instance.cb + 100;
+            GameManager.Instance.accountBalance = GameManager.Instance.accountBalance - 100;
+            GameManager.Instance.cashBalance = GameManager.Instance.cashBalance + 100;
             noteno = num;
-            ab = GameManager.Instance.ab.ToString();
+            ab = GameManager.Instance.accountBalance.ToString();
 
-            cb = GameManager.Instance.cb.ToString();
+            cb = GameManager.Instance.cashBalance.ToString();
             // The note move ends in amount_Out, which makes note, card and receipt collectable.
             iTween.MoveTo(GameObject.Find("note" +num), iTween.Hash("x", -0.5383633f, "y", -2.68f, "time",1f,"easetype",iTween.EaseType.linear,"oncomplete","amount_Out","oncompletetarget",gameObject));
             iTween.MoveTo(GameObject.Find("card"), iTween.Hash("x", 1.511365f, "y", -0.88f, "time",1f,"easetype",iTween.EaseType.linear));
@@ -313,7 +313,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
-        else if (GameManager.Instance.ab >= 500 && num ==2)
+        else if (GameManager.Instance.accountBalance >= 500 && num ==2)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
             for (int i = 1; i <= 4; i++)
@@ -325,12 +325,12 @@ public class WithdrawCash : MonoBehaviour
                 GameObject.Find("n" + i).GetComponent<tk2dButton>().enabled = false;
                 iTween.Pause(GameObject.Find("n" + i));
             }
-            GameManager.Instance.ab = GameManager.Instance.ab - 500;
-            GameManager.Instance.cb = GameManager.Instance.cb + 500;
+            GameManager.Instance.accountBalance = GameManager.Instance.accountBalance - 500;
+            GameManager.Instance.cashBalance = GameManager.Instance.cashBalance + 500;
             noteno = num;
-            ab = GameManager.Instance.ab.ToString();
+            ab = GameManager.Instance.accountBalance.ToString();
 
-            cb = GameManager.Instance.cb.ToString();
+            cb = GameManager.Instance.cashBalance.ToString();
             iTween.MoveTo(GameObject.Find("note" + num), iTween.Hash("x", -0.5383633f, "y", -2.68f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
             iTween.MoveTo(GameObject.Find("card"), iTween.Hash("x", 1.511365f, "y", -0.88f, "time", 1f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("receipt"), iTween.Hash("x", 1.513493f, "y", -0.01f, "time", 1f, "easetype", iTween.EaseType.linear));
@@ -342,7 +342,7 @@ public class WithdrawCash : MonoBehaviour
             iTween.MoveTo(GameObject.Find("text"), iTween.Hash("x", -8f, "y", 1.41f, "time", 1f, "easetype", iTween.EaseType.spring));
             iTween.MoveTo(GameObject.Find("succcesstext"), iTween.Hash("x", 0f, "y", 0.66f, "time", 5f, "easetype", iTween.EaseType.spring));
         }
-        else if (GameManager.Instance.ab >= 1000 && num == 3)
+        else if (GameManager.Instance.accountBalance >= 1000 && num == 3)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
             for (int i = 1; i <= 4; i++)
@@ -354,11 +354,11 @@ public class WithdrawCash : MonoBehaviour
                 GameObject.Find("n" + i).GetComponent<tk2dButton>().enabled = false;
                 iTween.Pause(GameObject.Find("n" + i));
             }
-            GameManager.Instance.ab = GameManager.Instance.ab - 1000;
-            GameManager.Instance.cb = GameManager.Instance.cb + 1000;
+            GameManager.Instance.accountBalance = GameManager.Instance.accountBalance - 1000;
+            GameManager.Instance.cashBalance = GameManager.Instance.cashBalance + 1000;
             noteno = num;
-            ab = GameManager.Instance.ab.ToString();
-            cb = GameManager.Instance.cb.ToString();
+            ab = GameManager.Instance.accountBalance.ToString();
+            cb = GameManager.Instance.cashBalance.ToString();
             iTween.MoveTo(GameObject.Find("note" + num), iTween.Hash("x", -0.5383633f, "y", -2.68f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "amount_Out", "oncompletetarget", gameObject));
             iTween.MoveTo(GameObject.Find("card"), iTween.Hash("x", 1.511365f, "y", -0.88f, "time", 1f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("receipt"), iTween.Hash("x", 1.513493f, "y", -0.01f, "time", 1f, "easetype", iTween.EaseType.linear));
@@ -371,7 +371,7 @@ public class WithdrawCash : MonoBehaviour
         }
         // The four branches form one chain, so "insufficient" is shown only when the account does
         // not cover the chosen note.
-        else if (GameManager.Instance.ab >= 5000 && num == 4)
+        else if (GameManager.Instance.accountBalance >= 5000 && num == 4)
         {
             GameObject.Find("isf").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 
@@ -384,11 +384,11 @@ public class WithdrawCash : MonoBehaviour
                 GameObject.Find("n" + i).GetComponent<tk2dButton>().enabled = false;
                 iTween.Pause(GameObject.Find("n" + i));
             }
-            GameManager.Instance.ab = GameManager.Instance.ab - 5000;
-            GameManager.Instance.cb = GameManager.Instance.cb + 5000;
+            GameManager.Instance.accountBalance = GameManager.Instance.accountBalance - 5000;
+            GameManager.Instance.cashBalance = GameManager.Instance.cashBalance + 5000;
             noteno = num;
-            ab = GameManager.Instance.ab.ToString();
-            cb = GameManager.Instance.cb.ToString();
+            ab = GameManager.Instance.accountBalance.ToString();
+            cb = GameManager.Instance.cashBalance.ToString();
             iTween.MoveTo(GameObject.Find("note" + num), iTween.Hash("x", -0.5383633f, "y", -2.68f,"time", 1f, "easetype", iTween.EaseType.linear,"oncomplete","amount_Out","oncompletetarget",gameObject));
             iTween.MoveTo(GameObject.Find("card"), iTween.Hash("x", 1.511365f, "y", -0.88f, "time", 1f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("receipt"), iTween.Hash("x", 1.513493f, "y", -0.01f, "time", 1f, "easetype", iTween.EaseType.linear));

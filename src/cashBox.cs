@@ -55,7 +55,7 @@ public class cashBox : MonoBehaviour
                 }
                 // nscore is the running total; only this catch's points go into ab, so catches
                 // worth 100 then 10 add 100 and then 10.
-                GameManager.Instance.ab = GameManager.Instance.ab + nscore - before;
+                GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + nscore - before;
                 notescore = nscore.ToString();
 
                 GameObject.Find("MiniGame").GetComponent<MiniGame>().scorePlus();

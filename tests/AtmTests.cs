@@ -88,8 +88,8 @@ public class AtmTests : Stage
 		InsertCardAndTypePin("0077");
 		Tap("withdraw");
 		Tap("n1");
-		Assert.Equal(260, Game.ab);
-		Assert.Equal(320, Game.cb);
+		Assert.Equal(260, Game.accountBalance);
+		Assert.Equal(320, Game.cashBalance);
 		Assert.Equal("260", Label("acountBalance"));
 		Assert.Equal("320", Label("cashBalance"));
 		Assert.Equal(0f, Alpha("isf"));
@@ -108,8 +108,8 @@ public class AtmTests : Stage
 		Tap("withdraw");
 		Tap("n2");
 		Assert.Equal(1f, Alpha("isf"));
-		Assert.Equal(260, Game.ab);
-		Assert.Equal(320, Game.cb);
+		Assert.Equal(260, Game.accountBalance);
+		Assert.Equal(320, Game.cashBalance);
 	}
 
 	[Fact]
@@ -144,15 +144,15 @@ public class AtmTests : Stage
 		Assert.False(GameObject.Find("clear").GetComponent<tk2dButton>().enabled);
 		TypePin("0077");
 		Tap("n1");
-		Assert.Equal(220, Game.cb);
+		Assert.Equal(220, Game.cashBalance);
 
 		EngineHost.Run(1.1f);
 		Tap("n3");
 		Assert.Equal(1f, Alpha("isf"));
-		Assert.Equal(220, Game.cb);
+		Assert.Equal(220, Game.cashBalance);
 		Tap("n1");
-		Assert.Equal(460, Game.ab);
-		Assert.Equal(120, Game.cb);
+		Assert.Equal(460, Game.accountBalance);
+		Assert.Equal(120, Game.cashBalance);
 		Assert.Equal("460", Label("acountBalance"));
 		Assert.Equal("120", Label("cashBalance"));
 		Assert.Equal(0f, Alpha("isf"));
@@ -180,6 +180,6 @@ public class AtmTests : Stage
 		InsertCardAndTypePin("1234");
 		Tap("withdraw");
 		Tap("n1");
-		Assert.Equal(260, Game.ab);
+		Assert.Equal(260, Game.accountBalance);
 	}
 }

@@ -104,8 +104,8 @@ public class CheckoutTests : Stage
 			TagAndBag(item);
 			Assert.Equal("item" + item, GameObject.Find("Tg" + item).transform.parent.name);
 		}
-		RunUntil(() => GameManager.Instance.cb != 220);
-		Assert.Equal(220 - bill, GameManager.Instance.cb);
+		RunUntil(() => GameManager.Instance.cashBalance != 220);
+		Assert.Equal(220 - bill, GameManager.Instance.cashBalance);
 		EngineHost.Run(1f);
 		Assert.Equal(1.36f, GameObject.Find("retrybtn").transform.position.y, 3);
 

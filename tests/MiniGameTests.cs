@@ -105,9 +105,9 @@ public class MiniGameTests : Stage
 	{
 		MiniGameScene();
 		CatchAndDrop(1.5f, "hintnote1", "100$");
-		Assert.Equal(360, GameManager.Instance.ab);
+		Assert.Equal(360, GameManager.Instance.accountBalance);
 		PlayUntilTimeIsUp();
-		Assert.Equal(460, GameManager.Instance.ab);
+		Assert.Equal(460, GameManager.Instance.accountBalance);
 	}
 
 	[Fact]
@@ -163,10 +163,10 @@ public class MiniGameTests : Stage
 		Object.Destroy(box.GetComponent<CollisionScript>());
 		box.AddComponent<cashBox>();
 		CatchAndDrop(1.5f, "hintnote1", "0$");
-		Assert.Equal(520, GameManager.Instance.ab);
+		Assert.Equal(520, GameManager.Instance.accountBalance);
 		EngineHost.Run(0.5f);
 		CatchAndDrop(-1.5f, "hintnote4", "0$");
-		Assert.Equal(680, GameManager.Instance.ab);
+		Assert.Equal(680, GameManager.Instance.accountBalance);
 	}
 
 	[Fact]
@@ -179,6 +179,6 @@ public class MiniGameTests : Stage
 		MiniGameScene();
 		CatchAndDrop(-1.5f, "hintnote4", "10$");
 		PlayUntilTimeIsUp();
-		Assert.Equal(470, GameManager.Instance.ab);
+		Assert.Equal(470, GameManager.Instance.accountBalance);
 	}
 }

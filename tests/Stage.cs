@@ -24,8 +24,8 @@ public abstract class Stage : IDisposable
 		Console.SetOut(printed);
 		EngineHost.Clear();
 		GameManager game = GameManager.Instance;
-		game.ab = 360;
-		game.cb = 220;
+		game.accountBalance = 360;
+		game.cashBalance = 220;
 		game.pincode = "0077";
 		game.b_ExitDialogEnable = false;
 		game.selected_category = 2;
@@ -40,7 +40,7 @@ public abstract class Stage : IDisposable
 	public void Dispose()
 	{
 		GameManager game = GameManager.Instance;
-		Console.WriteLine("At the end: ab " + game.ab + ", cb " + game.cb + ", PIN " + game.pincode + ", level " + Application.loadedLevel);
+		Console.WriteLine("At the end: account balance " + game.accountBalance + ", cash balance " + game.cashBalance + ", PIN " + game.pincode + ", level " + Application.loadedLevel);
 		Console.SetOut(console);
 		log.WriteLine(printed.ToString());
 		Assert.Empty(EngineHost.Errors);
