@@ -9,7 +9,7 @@ public class ChangePin : MonoBehaviour {
 	public tk2dTextMesh numbr,acountBalance,cashBalance;
 	string prev,str;
 	int lenght,sum;
-	string pc;
+	string enteredPin;
 	int stringIndex;
 	public bool flag,f1,f2;
 	public float t;
@@ -45,7 +45,7 @@ public class ChangePin : MonoBehaviour {
 		lenght = 0;
 		sum = 0;
 		prev = "";
-		pc = "";
+		enteredPin = "";
 		lets_play ();			
 	}
 	void home_btn()
@@ -89,12 +89,12 @@ public class ChangePin : MonoBehaviour {
 	void tap_enter()
 	{
 		Debug.Log ("tap_enter");	
-		// pc keeps the entered code after prev is cleared below, so it is pc that gets stored at
-		// the end of the else branch.
-		pc = prev;
+		// enteredPin keeps the entered code after prev is cleared below, so it is enteredPin that gets
+		// stored at the end of the else branch.
+		enteredPin = prev;
 		// If the new code equals the current one, the keypad is locked and the code is left as it
 		// is.
-		if (GameManager.Instance.pincode == pc) {
+		if (GameManager.Instance.pincode == enteredPin) {
 			GameObject.Find ("atpin").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 1);
 			numbr.text="";
 			Debug.Log ("You have Already Taken this Pin Code");
@@ -114,7 +114,7 @@ public class ChangePin : MonoBehaviour {
 			lenght = 0;
 			sum = 0;
 			prev = "";
-			pc = "";
+			enteredPin = "";
 		} else {
 			GameObject.Find ("bg").GetComponent<AudioSource>().Play();
 			GameObject.Find ("clear").GetComponent<tk2dButton> ().enabled = true;
@@ -137,9 +137,9 @@ public class ChangePin : MonoBehaviour {
 			// This loads scene 1 after 1.5 s, well before the 5 s tween's goTo_CashSelection
 			// callback fires.
 			Invoke("goTo_CashSelection",1.5f);
-			GameManager.Instance.pincode = pc;
+			GameManager.Instance.pincode = enteredPin;
 			
-			Debug.Log ("Your Pin Code" + pc);
+			Debug.Log ("Your Pin Code" + enteredPin);
 		}
 
 	}

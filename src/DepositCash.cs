@@ -9,7 +9,7 @@ public class DepositCash : MonoBehaviour
 	public tk2dTextMesh numbr,acountBalance,cashBalance;
 	string prev,str;
 	int lenght,sum;
-	string pc;	
+	string enteredPin;	
 	int stringIndex;
 	public bool flag,f1,f2;
 	public string ab,cb;
@@ -43,7 +43,7 @@ public class DepositCash : MonoBehaviour
 		lenght = 0;
 		sum = 0;
 		prev = "";
-		pc = "";
+		enteredPin = "";
 		lets_play ();			
 	}
 	void home_btn()
@@ -84,7 +84,7 @@ public class DepositCash : MonoBehaviour
 	void tap_enter()
 	{
 		Debug.Log ("tap_enter");
-		pc = prev;		
+		enteredPin = prev;		
 		// The digits are locked before the comparison. Only the wrong-code branch enables them
 		// again.
 		for (int i = 0; i <= 9; i++) {
@@ -95,7 +95,7 @@ public class DepositCash : MonoBehaviour
 
 		// On a correct code every keypad button is locked. The amount buttons become usable once
 		// the "Box" tween finishes.
-		if (GameManager.Instance.pincode == pc) {
+		if (GameManager.Instance.pincode == enteredPin) {
 			Debug.Log ("Yes Your pin is Correct");
 			GameObject.Find ("enter").GetComponent<tk2dButton> ().enabled = false;	
 			iTween.Pause(GameObject.Find("enter"));	
@@ -136,7 +136,7 @@ public class DepositCash : MonoBehaviour
 			f1 = false;
 			
 			GameObject.Find ("wrongpin").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1, 1, 1, 1);
-			Debug.Log ("This is not Your pin" + pc);
+			Debug.Log ("This is not Your pin" + enteredPin);
 		}
 		
 

@@ -13,7 +13,7 @@ public class WithdrawCash : MonoBehaviour
     public tk2dTextMesh cashBalance;
     string prev, str;
     int lenght, sum;
-    string pc;
+    string enteredPin;
     int stringIndex;
     public bool flag;
     public bool f1;
@@ -57,7 +57,7 @@ public class WithdrawCash : MonoBehaviour
         lenght = 0;
         sum = 0;
         prev = "";
-        pc = "";
+        enteredPin = "";
 
         // TSE and ScaleBtnEffect are added at runtime, so each call that reaches this point adds
         // one more component.
@@ -126,7 +126,7 @@ public class WithdrawCash : MonoBehaviour
         Debug.Log("tap_enter");
         // The PIN is compared as a string, so "0123" and "123" are different PINs and leading
         // zeros count.
-        pc = prev;
+        enteredPin = prev;
         GameObject.Find("enter").GetComponent<tk2dButton>().enabled = false;
         iTween.Pause(GameObject.Find("enter"));
         GameObject.Find("clear").GetComponent<tk2dButton>().enabled = false;
@@ -141,7 +141,7 @@ public class WithdrawCash : MonoBehaviour
         {
             iTween.Pause(GameObject.Find("" + i));
         }
-        if (GameManager.Instance.pincode == pc)
+        if (GameManager.Instance.pincode == enteredPin)
         {
             Debug.Log("Yes Your pin is Correct");
             GameObject.Find("withdraw").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
@@ -188,7 +188,7 @@ public class WithdrawCash : MonoBehaviour
             flag = false;
             f1 = false;
             GameObject.Find("wrongpin").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-            Debug.Log("This is not Your pin" + pc);
+            Debug.Log("This is not Your pin" + enteredPin);
         }
 
 
