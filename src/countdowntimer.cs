@@ -24,8 +24,7 @@ public class countdowntimer : MonoBehaviour {
 			
 		}else{
 			timeRemaining -= Time.deltaTime;
-			float tr = Mathf.Floor(timeRemaining);
-			text.text =tr.ToString();
+			text.text = Mathf.Floor(timeRemaining).ToString();
 			// Keeps firing every frame once time is up, so timeCompleted must tolerate repeat
 			// calls.
 			if (timeRemaining <= 0) {
