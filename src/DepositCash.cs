@@ -197,9 +197,9 @@ public class DepositCash : MonoBehaviour
 	}
 
 	/// <summary>
-	/// num selects the amount: 1 is 100, 2 is 500, 3 is 1000 and 4 is 5000. The move needs cb to be
-	/// at least that amount, and otherwise "isf" is shown. Example: with cb 700, num 2 gives ab
-	/// +500 and cb 200, while num 3 leaves both unchanged and shows "isf".
+	/// num selects the amount: 1 is 100, 2 is 500, 3 is 1000 and 4 is 5000. The move needs cashBalance to
+	/// be at least that amount, and otherwise "isf" is shown. Example: with cashBalance 700, num 2
+	/// gives accountBalance +500 and cashBalance 200, while num 3 leaves both unchanged and shows "isf".
 	/// </summary>
 	void tap_DepositAmount(int num)
 	{
@@ -215,7 +215,7 @@ public class DepositCash : MonoBehaviour
 				iTween.Pause (GameObject.Find ("n" + i));
 				
 			}
-			// ab and cb change by the same amount, so their total stays the same.
+			// accountBalance and cashBalance change by the same amount, so their total stays the same.
 			GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + 100;
 			GameManager.Instance.cashBalance = GameManager.Instance.cashBalance - 100;
 			ab = GameManager.Instance.accountBalance.ToString ();

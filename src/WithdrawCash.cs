@@ -281,8 +281,8 @@ public class WithdrawCash : MonoBehaviour
         {
             note4 = 5000;
         }
-        // Each branch moves the amount from the account balance ab to the cash balance cb; for
-        // example ab 1200 with num 2 leaves ab 700 and adds 500 to cb.
+        // Each branch moves the amount from the account balance to the cash balance; for example
+        // accountBalance 1200 with num 2 leaves it 700 and adds 500 to cashBalance.
         if(GameManager.Instance.accountBalance>=100 && num==1)
         {
 

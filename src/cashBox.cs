@@ -53,7 +53,7 @@ public class cashBox : MonoBehaviour
                     nscore = nscore + 50;
 
                 }
-                // nscore is the running total; only this catch's points go into ab, so catches
+                // nscore is the running total; only this catch's points go into accountBalance, so catches
                 // worth 100 then 10 add 100 and then 10.
                 GameManager.Instance.accountBalance = GameManager.Instance.accountBalance + nscore - before;
                 notescore = nscore.ToString();
